@@ -61,4 +61,28 @@ namespace RTCCORELib
         [System.Runtime.CompilerServices.MethodImplAttribute(System.Runtime.CompilerServices.MethodImplOptions.InternalCall)]
         void SetPortManager([System.Runtime.InteropServices.InAttribute()] [System.Runtime.InteropServices.MarshalAs(System.Runtime.InteropServices.UnmanagedType.Interface)] RTCCORELib.IRTCPortManager pPortManager);
     }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("17D7CDFC-B007-484C-99D2-86A8A820991D")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRTCSession2
+    {
+    }
+
+    public enum RTC_SESSION_REFER_STATUS
+    {
+        RTCSRS_REFERRING = 0,
+        RTCSRS_ACCEPTED = 1,
+        RTCSRS_ERROR = 2,
+        RTCSRS_REJECTED = 3,
+        RTCSRS_DROPPED = 4,
+        RTCSRS_DONE = 5,
+    }
+
+    [System.Runtime.InteropServices.ComImport()]
+    [System.Runtime.InteropServices.GuidAttribute("DA77C14B-6208-43CA-8DDF-5B60A0A69FAC")]
+    [System.Runtime.InteropServices.InterfaceTypeAttribute(System.Runtime.InteropServices.ComInterfaceType.InterfaceIsIUnknown)]
+    public interface IRTCPortManager
+    {
+    }
 }
