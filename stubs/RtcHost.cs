@@ -8,10 +8,11 @@ public static class RtcHost
 {
     delegate int QueryInterface(IntPtr self, ref Guid iid, out IntPtr obj);
     delegate int Count(IntPtr self);
-    // Where a getter writes its value.
+    // A setter's argument, or where a getter writes its value.
     delegate int Slot(IntPtr self, IntPtr value);
 
     static readonly List<Delegate> Alive = new List<Delegate>();
+    public static readonly Dictionary<IntPtr, IntPtr> PortManagers = new Dictionary<IntPtr, IntPtr>();
 
     static IntPtr Make(params Delegate[] slots)
     {
@@ -26,7 +27,7 @@ public static class RtcHost
         return obj;
     }
 
-    public static IntPtr NewSession() => Make();
+    public static IntPtr NewSession() => Make((Slot)((s, p) => { Marshal.AddRef(p); PortManagers[s] = p; return 0; }));
 
     public static IntPtr NewReferStatusEvent(IntPtr session, RTC_SESSION_REFER_STATUS status, int code, string text) => Make(null, null, null, null,
         (Slot)((s, v) => { Marshal.WriteIntPtr(v, session); return 0; }),

@@ -5,6 +5,8 @@ using Xunit;
 
 public class InteropTests
 {
+    class PortManager : IRTCPortManager { }
+
     [Fact]
     public void ReferStatusEventReadsWhatItWasRaisedWith()
     {
@@ -14,5 +16,14 @@ public class InteropTests
         Assert.Equal(RTC_SESSION_REFER_STATUS.RTCSRS_REJECTED, referStatus.ReferStatus);
         Assert.Equal(603, referStatus.StatusCode);
         Assert.Equal("Declined", referStatus.StatusText);
+    }
+
+    [Fact]
+    public void SessionHoldsThePortManagerItWasHanded()
+    {
+        IntPtr session = RtcHost.NewSession();
+        var portManager = new PortManager();
+        ((IRTCSessionPortManagement)Marshal.GetObjectForIUnknown(session)).SetPortManager(portManager);
+        Assert.Same(portManager, Marshal.GetObjectForIUnknown(RtcHost.PortManagers[session]));
     }
 }
