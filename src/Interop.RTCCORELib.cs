@@ -1,11 +1,11 @@
 namespace RTCCORELib
 {
     /// <summary>
-    /// Flags 4160 combine TypeLibTypeFlags FDual and FDispatchable. With no InterfaceType attribute
-    /// the runtime treats this as a dual interface, so its vtable slots follow those of IDispatch.
+    /// With no InterfaceType attribute the runtime treats this as a dual interface, so its vtable
+    /// slots follow those of IDispatch.
     /// </summary>
     [System.Runtime.InteropServices.ComImport()]
-    [System.Runtime.InteropServices.TypeLibTypeAttribute((System.Int16)(4160))]
+    [System.Runtime.InteropServices.TypeLibTypeAttribute(System.Runtime.InteropServices.TypeLibTypeFlags.FDual | System.Runtime.InteropServices.TypeLibTypeFlags.FDispatchable)]
     [System.Runtime.InteropServices.GuidAttribute("3D8FC2CD-5D76-44AB-BB68-2A80353B34A2")]
     public interface IRTCSessionReferStatusEvent
     {
